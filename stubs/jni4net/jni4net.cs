@@ -206,7 +206,7 @@ namespace java.lang
 
     public sealed class Class : Object
     {
-        public Class(net.sf.jni4net.jni.JNIEnv env) : base(env)
+        internal Class(net.sf.jni4net.jni.JNIEnv env) : base(env)
         {
         }
     }
