@@ -16,7 +16,7 @@ namespace SIEMENS_LIB.Example
     {
         public static void Main(string[] args)
         {
-            List<JNINativeMethod> natives = net.sf.jni4net.Bridge.RegisterAssembly(typeof(SINUMERIK).Assembly);
+            List<JNINativeMethod> natives = Bridge.RegisterAssembly(typeof(SINUMERIK).Assembly);
             var sinumerik = new JniLocalHandle(new object());
             natives.Find(m => m.Name == "__ctorSINUMERIK0").Invoke(new JniLocalHandle(SINUMERIK_._class), sinumerik);
 

@@ -21,7 +21,7 @@ namespace SIEMENS_LIB.Tests
     // Calls SIEMENS_LIB as the example does: the stand-in bridge, then the natives of j4SINUMERIK.cs.
     public class SINUMERIKTests : IClassFixture<ControllerFixture>
     {
-        private static readonly List<JNINativeMethod> Natives = net.sf.jni4net.Bridge.RegisterAssembly(typeof(SINUMERIK).Assembly);
+        private static readonly List<JNINativeMethod> Natives = Bridge.RegisterAssembly(typeof(SINUMERIK).Assembly);
         private readonly JniLocalHandle sinumerik = new JniLocalHandle(new object());
         private readonly int port;
 
